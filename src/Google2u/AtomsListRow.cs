@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using Google2u;
+
+
+namespace Google2u
+{
+    //--------------------------------------------------------------------
+    //			ATOMSLISTROW CLASS IMPLEMENTATION
+    //--------------------------------------------------------------------
+    [System.SerializableAttribute()]
+    public class AtomsListRow :
+                    Google2u.IGoogle2uRow
+
+    {
+        public System.String _Text;
+        public System.String _TextPlural;
+        public System.String _Type;
+        public System.Collections.Generic.List<System.String> _Vulnerability = new System.Collections.Generic.List<System.String>();
+        public System.Int32 _Points;
+        public System.String _FemaleAlternative;
+        public System.String _Scene;
+        public System.String _Gentelman;
+        public System.Int32 _Weight;
+
+
+        public AtomsListRow(string __ID
+            , string __Text
+            , string __TextPlural
+            , string __Type
+            , string __Category
+            , string __Short
+            , string __Vulnerability
+            , string __Points
+            , string __FemaleAlternative
+            , string __Scene
+            , string __Gentelman
+            , string __Weight
+            , string __Version
+   )
+        {
+            _Text = __Text.Trim();
+        
+            _TextPlural = __TextPlural.Trim();
+        
+            _Type = __Type.Trim();
+        
+            string[] splitVulnerabilty = __Vulnerability.Split(
+                "|".ToCharArray(), 
+                StringSplitOptions.RemoveEmptyEntries
+            );
+
+            for (int i = 0; i < splitVulnerabilty.Length; i++)
+            {
+                _Vulnerability.Add(
+                    splitVulnerabilty[i].Trim()
+                );
+            }
+        
+            int __PointsResult;
+            if (int.TryParse(__Points, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out __PointsResult))
+            {
+                _Points = __PointsResult;
+            }
+            else
+            {
+                UnityEngine.Debug.LogError("Failed To Convert _Points string: " + __Points + " to int");
+            }
+        
+            _FemaleAlternative = __FemaleAlternative.Trim();
+        
+            _Scene = __Scene.Trim();
+        
+            _Gentelman = __Gentelman.Trim();
+        
+            int __WeightResult;
+            if (int.TryParse(__Weight, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out __WeightResult))
+            {
+                _Weight = __WeightResult;
+            }
+            else
+            {
+                UnityEngine.Debug.LogError("Failed To Convert _Weight string: " + __Weight + " to int");
+            }
+        }
+    
+        public Int32 Length
+        {
+            get
+            {
+               return 9;
+            }
+        }
+
+        public string this[int i]
+        {
+            get { return GetStringDataByIndex(i); }
+        }
+
+        public string GetStringDataByIndex(int index)
+        {
+            string returnValue = string.Empty;
+
+            switch (index)
+            {
+                case 0:
+                    returnValue = _Text.ToString();
+                    break;
+                case 1:
+                    returnValue = _TextPlural.ToString();
+                    break;
+                case 2:
+                    returnValue = _Type.ToString();
+                    break;
+                case 3:
+                    returnValue = _Vulnerability.ToString();
+                    break;
+                case 4:
+                    returnValue = _Points.ToString();
+                    break;
+                case 5:
+                    returnValue = _FemaleAlternative.ToString();
+                    break;
+                case 6:
+                    returnValue = _Scene.ToString();
+                    break;
+                case 7:
+                    returnValue = _Gentelman.ToString();
+                    break;
+                case 8:
+                    returnValue = _Weight.ToString();
+                    break;
+            }
+            return returnValue;
+        }
+
+        public string GetStringData(string colID)
+        {
+            string returnValue = string.Empty;
+
+            switch (colID)
+            {
+                case "Text":
+                    returnValue = _Text.ToString();
+                    break;
+                case "TextPlural":
+                    returnValue = _TextPlural.ToString();
+                    break;
+                case "Type":
+                    returnValue = _Type.ToString();
+                    break;
+                case "Vulnerability":
+                    returnValue = _Vulnerability.ToString();
+                    break;
+                case "Points":
+                    returnValue = _Points.ToString();
+                    break;
+                case "FemaleAlternative":
+                    returnValue = _FemaleAlternative.ToString();
+                    break;
+                case "Scene":
+                    returnValue = _Scene.ToString();
+                    break;
+                case "Gentelman":
+                    returnValue = _Gentelman.ToString();
+                    break;
+                case "Weight":
+                    returnValue = _Weight.ToString();
+                    break;
+            }
+
+            return returnValue;
+        }
+
+
+        public override string ToString()
+        {
+            string returnValue = string.Empty;
+            returnValue += "{Text : " + _Text.ToString() + "} ";
+            returnValue += "{TextPlural : " + _TextPlural.ToString() + "} ";
+            returnValue += "{Type : " + _Type.ToString() + "} ";
+            returnValue += "{Vulnerability : " + _Vulnerability.ToString() + "} ";
+            returnValue += "{Points : " + _Points.ToString() + "} ";
+            returnValue += "{FemaleAlternative : " + _FemaleAlternative.ToString() + "} ";
+            returnValue += "{Scene : " + _Scene.ToString() + "} ";
+            returnValue += "{Gentelman : " + _Gentelman.ToString() + "} ";
+            returnValue += "{Weight : " + _Weight.ToString() + "} ";
+            return returnValue;
+        }
+    }
+}

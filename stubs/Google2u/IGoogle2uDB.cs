@@ -1,0 +1,8 @@
+// Stand-in for the Google2u plug-in's interfaces, which its generated tables implement.
+namespace Google2u
+{
+    public interface IGoogle2uDB
+    {
+        IGoogle2uRow GetGenRow(string in_RowString);
+    }
+}
