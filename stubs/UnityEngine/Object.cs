@@ -182,7 +182,9 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName)
         {
             MethodInfo m = Engine.FindMethod(GetType(), methodName);
-            return StartCoroutine((IEnumerator)m.Invoke(this, null));
+            Coroutine c = StartCoroutine((IEnumerator)m.Invoke(this, null));
+            c.method = methodName;
+            return c;
         }
         public void StopCoroutine(Coroutine c) { if (c != null) c.done = true; }
         public void StopCoroutine(string methodName) { foreach (var c in coroutines) if (c.method == methodName) c.done = true; }
