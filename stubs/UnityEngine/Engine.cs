@@ -28,6 +28,7 @@ namespace UnityEngine
         /// Clears every object, time and input: a fresh engine.
         public static void Reset()
         {
+            foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
             objects.Clear(); awoken.Clear(); started.Clear(); delayed.Clear(); toDestroy.Clear();
             loading = 0; sceneToLoad = null; ActiveScene = ""; QuitRequested = false;
             Time.Reset(); Input.Reset(); Resources.Reset();
