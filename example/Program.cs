@@ -1,6 +1,6 @@
 // The host: plays the Unity player's part. Builds the named scene's objects, runs the frames,
 // reads one event a line from standard input and prints the log and every text that changes.
-//   key <KeyCode> | click <text a button shows, or its object path> | pad <player> <button> | wait <seconds>
+//   key <KeyCode> | click <text a button shows, or its object path> | pad <player> <button> | pad <player> <axis> <value> | wait <seconds>
 using System;
 using System.Collections.Generic;
 using System.Linq;
