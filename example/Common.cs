@@ -5,6 +5,7 @@ namespace Example
     {
         public static void Add()
         {
+            new UnityEngine.GameObject("RazerController").AddComponent<RazerController>();
         }
 
         /// `pad <player> <button>`: no pads are connected yet.

@@ -36,8 +36,8 @@ namespace Example
             Scenes().TryGetValue(name, out MethodInfo build);
             Engine.LoadScene(name, () =>
             {
-                if (build == null) { Debug.Log("Scene " + name + " is not part of this example"); return; }
-                build.Invoke(null, null);
+                if (build == null) Debug.Log("Scene " + name + " is not part of this example");
+                else build.Invoke(null, null);
                 Common.Add();
             });
         }

@@ -7,6 +7,7 @@ using Corale.Colore.Razer.Mouse;
 using Corale.Colore.Razer.Mouse.Effects;
 using Corale.Colore.Razer.Mousepad;
 using Corale.Colore.Razer.Mousepad.Effects;
+using Color = UnityEngine.Color;
 
 public class RazerController : MonoBehaviour
 {
