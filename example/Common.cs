@@ -9,6 +9,7 @@ namespace Example
     {
         public static void Add()
         {
+            new UnityEngine.GameObject("RazerController").AddComponent<RazerController>();
         }
 
         /// `pad <player> <button>` presses a button of Rewired player 0 or 1; `pad <player> <axis> <value>`
