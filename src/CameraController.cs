@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The battle's camera.
+public class CameraController : MonoBehaviour
+{
+}

@@ -1,0 +1,4 @@
+// Told when the text added to a player's sentence has been typed out.
+public interface NextTurnTypingListener
+{
+}
