@@ -7,9 +7,13 @@ namespace Example
 {
     public static class Common
     {
+        // The Razer controller lives across scenes, as the game's does from its first scene on.
         public static void Add()
         {
-            new UnityEngine.GameObject("RazerController").AddComponent<RazerController>();
+            if (Object.FindObjectOfType<RazerController>()) return;
+            var razer = new UnityEngine.GameObject("RazerController");
+            razer.AddComponent<RazerController>();
+            Object.DontDestroyOnLoad(razer);
         }
 
         /// `pad <player> <button>` presses a button of Rewired player 0 or 1; `pad <player> <axis> <value>`

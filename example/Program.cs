@@ -90,6 +90,8 @@ namespace Example
             }
             Args = args.Skip(1).ToArray();
             Engine.SceneBuilder = Load;
+            Common.Add();
+            Engine.Frame(FrameTime);
             Load(args[0]);
             Engine.Frame(FrameTime);
             PrintTexts();

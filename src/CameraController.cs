@@ -3,4 +3,10 @@ using UnityEngine;
 // The battle's camera.
 public class CameraController : MonoBehaviour
 {
+    public static CameraController Instance;
+
+    void Awake()
+    {
+        Instance = this;
+    }
 }

@@ -9,6 +9,9 @@ public abstract class GameBaseController : MonoBehaviour
     public PersonController[] Players;
     public CameraController CameraController;
     public bool Paused;
+    public bool WasUpdateMultiplayerWinLoseType;
+    // Set for the battle; the keyboard and gamepad navigation reads it.
+    public bool KeyboardNavigationDisabled;
 
     protected void Update()
     {
@@ -16,6 +19,22 @@ public abstract class GameBaseController : MonoBehaviour
         {
             Paused = !Paused;
         }
+    }
+
+    // Whose turn it is (0 left, 1 right).
+    public virtual int GetCurrentPlayerIndex()
+    {
+        return 0;
+    }
+
+    // The battle scene has loaded its dialogue, roles and atoms.
+    public virtual void OnSceneLoaded()
+    {
+    }
+
+    public void DisableKeyboardNavigation()
+    {
+        KeyboardNavigationDisabled = true;
     }
 
     public abstract void OnFailFinished();

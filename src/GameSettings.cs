@@ -42,6 +42,54 @@ public class GameSettings : MonoBehaviour
 	// The seconds a turn lasts.
 	public int TimerThreshold = 15;
 
+	// The role (0 or 1) the story mode's battle gives the player; -1: none, roles are drawn.
+	public int SingleStoryModeRole = -1;
+	public bool NewGrammar = true;
+	public bool Tutorial;
+
+	// What the win/lose screen shows after a battle.
+	public WinLoseController.WinLoseFinalWinner FinalWinner;
+	public bool WinLoseRematchReceived;
+	public bool WinLoseRandomRematchReceived;
+	public bool WinLoseDisconnected;
+	public static bool IsFreshRemoteOpponentState;
+	public bool StartWithFadeIn;
+
+	public enum EMultiplayerWinLoseType
+	{
+		NONE,
+		WIN,
+		LOSE,
+		DISCONNECTED,
+	}
+
+	public EMultiplayerWinLoseType MultiplayerWinLoseType;
+
+	public bool SnowFlakesEnabled;
+	public GameObject SnowFlakesPrefab;
+
+	public bool IsTutorial()
+	{
+		return Tutorial;
+	}
+
+	// Records how the battle ended for this side (the left gentleman's): won, lost or the opponent left.
+	public void UpdateMultiplayerWinLoseType()
+	{
+		if (WinLoseDisconnected)
+			MultiplayerWinLoseType = EMultiplayerWinLoseType.DISCONNECTED;
+		else if (FinalWinner == WinLoseController.WinLoseFinalWinner.NONE)
+			MultiplayerWinLoseType = EMultiplayerWinLoseType.NONE;
+		else
+			MultiplayerWinLoseType = FinalWinner == WinLoseController.WinLoseFinalWinner.LEFT ? EMultiplayerWinLoseType.WIN : EMultiplayerWinLoseType.LOSE;
+	}
+
+	// The online battle's net controller: the scene's "NetController" object (with its PhotonView).
+	public GameObject GetNetController()
+	{
+		return GameObject.Find("NetController");
+	}
+
 	public void LoadScene(string sceneName)
 	{
 		SceneManager.LoadScene(sceneName);

@@ -1,4 +1,5 @@
 // Told when the text added to a player's sentence has been typed out.
 public interface NextTurnTypingListener
 {
+    void OnTypingFinished();
 }

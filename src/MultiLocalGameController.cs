@@ -1,0 +1,4 @@
+// A battle of two players at one computer.
+public class MultiLocalGameController : GameController
+{
+}

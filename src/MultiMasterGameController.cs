@@ -1,0 +1,4 @@
+// The online battle's side that deals and decides.
+public class MultiMasterGameController : GameController
+{
+}

@@ -1,0 +1,4 @@
+// The online battle's side that follows the master.
+public class MultiSlaveGameController : GameController
+{
+}

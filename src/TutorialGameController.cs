@@ -1,0 +1,4 @@
+// The tutorial: a single-player battle.
+public class TutorialGameController : SinglePlayerGameController
+{
+}
