@@ -46,6 +46,12 @@ public abstract class AtomManager
         }
     }
 
+    // Starts the player's sentence anew (a new round).
+    public void StartSentence(int player)
+    {
+        CurrentSentences[player] = new GameSentence();
+    }
+
     public void OnTurnBegin(int player)
     {
         CurrentPlayer = player;

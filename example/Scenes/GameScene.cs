@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 namespace Example
 {
-    // The battle in the pet shop ("petstore"). Arguments `<mode> [left] [right]`: mode single, story,
+    // The battle in the pet shop ("petstore"), with a board of 12 atom buttons. Arguments `<mode> [left] [right]`: mode single, story,
     // tutorial or local (default single), the two gentlemen by GentelmenList row (default John, Margaret),
     // set in GameSettings as the selection screen would. Each side has its cards (two hand atoms, Tea,
     // Pass), HP bar and name, speech bubble, notifier, cup and turn indicator.
@@ -72,6 +72,9 @@ namespace Example
                 scene.Indicators[i] = Label(ui, side + "Indicator", "Your turn").gameObject.AddComponent<Indicator>();
                 scene.Indicators[i].PlayerIndex = i;
             }
+            Transform board = Add<RectTransform>(ui, "Board");
+            for (int i = 0; i < 12; i++)
+                Button<CloudButton>(board, "Cloud" + i, "").Index = i;
             Timer timer = Add<Timer>(ui, "Timer");
             timer.Text = Label(timer.transform, null, "");
             scene.Tutorial = Add<Tutorial>(ui, "Tutorial");
