@@ -7,9 +7,10 @@ namespace Example
 {
     public static class Common
     {
-        // The Razer controller lives across scenes, as the game's does from its first scene on.
+        // Each scene has its input controller; the Razer controller lives across scenes, as the game's does from its first scene on.
         public static void Add()
         {
+            new UnityEngine.GameObject("OSInputController").AddComponent<OSInputController>();
             if (Object.FindObjectOfType<RazerController>()) return;
             var razer = new UnityEngine.GameObject("RazerController");
             razer.AddComponent<RazerController>();

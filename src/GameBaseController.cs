@@ -19,6 +19,8 @@ public abstract class GameBaseController : MonoBehaviour
         {
             Paused = !Paused;
         }
+        if (KeyboardNavigationDisabled && OSInputController.Instance)
+            OSInputController.Instance.KeyboardNavigationEnabled = false;
     }
 
     // Whose turn it is (0 left, 1 right).

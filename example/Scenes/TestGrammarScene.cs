@@ -5,7 +5,7 @@ using UnityEngine.UI;
 namespace Example
 {
     // The grammar test screen: a column of atom buttons per type, the sentence, messages and points,
-    // and the "Calculate points", "Reset" and "Test VO" buttons.
+    // and the "Calculate points", "Reset" and "Test VO" buttons above the columns.
     [Scene("testgrammar")]
     public static class TestGrammarScene
     {
@@ -24,15 +24,16 @@ namespace Example
             controller.Sentence = AddText(canvas, "Sentence", "Build a sentence");
             controller.Messages = AddText(canvas, "Messages", "Messages");
             controller.Points = AddText(canvas, "Points", "Points");
-            AddButton(canvas, "CalculatePoints", "Calculate points").onClick.AddListener(controller.CalculatePoints);
-            AddButton(canvas, "Reset", "Reset").onClick.AddListener(controller.Reset);
-            AddButton(canvas, "TestVO", "Test VO").onClick.AddListener(controller.OnTestVO);
+            AddButton(canvas, "CalculatePoints", "Calculate points", 200).onClick.AddListener(controller.CalculatePoints);
+            AddButton(canvas, "Reset", "Reset", 400).onClick.AddListener(controller.Reset);
+            AddButton(canvas, "TestVO", "Test VO", 600).onClick.AddListener(controller.OnTestVO);
             new GameObject("EventSystem", typeof(EventSystem));
         }
 
         private static VerticalLayoutGroup AddColumn(Transform parent, string name)
         {
             GameObject column = new GameObject(name, typeof(VerticalLayoutGroup));
+            column.transform.localPosition = new Vector3(200 * (parent.childCount + 1), 0);
             column.transform.SetParent(parent);
             return column.GetComponent<VerticalLayoutGroup>();
         }
@@ -45,9 +46,10 @@ namespace Example
             return label;
         }
 
-        private static Button AddButton(Transform parent, string name, string text)
+        private static Button AddButton(Transform parent, string name, string text, float x = 0)
         {
             Button button = new GameObject(name).AddComponent<Button>();
+            button.transform.localPosition = new Vector3(x, parent ? 150 : 0);
             button.transform.SetParent(parent);
             AddText(button.transform, "Text", text);
             return button;

@@ -120,7 +120,7 @@ namespace UnityEngine.UI
         public Selectable FindSelectableOnUp() { return Find(navigation.selectOnUp, new Vector3(0, 1), navigation.mode != Navigation.Mode.Horizontal); }
         public Selectable FindSelectableOnDown() { return Find(navigation.selectOnDown, new Vector3(0, -1), navigation.mode != Navigation.Mode.Horizontal); }
 
-        // Explicit: the set neighbour. Automatic: the nearest selectable that lies in that direction.
+        // Explicit: the set neighbour. Automatic: the nearest interactable selectable that lies in that direction.
         private Selectable Find(Selectable explicitTarget, Vector3 dir, bool axisAllowed)
         {
             if (navigation.mode == Navigation.Mode.Explicit) return explicitTarget;
@@ -130,7 +130,7 @@ namespace UnityEngine.UI
             float bestScore = float.NegativeInfinity;
             foreach (Selectable s in allSelectables)
             {
-                if (s == this || s.navigation.mode == Navigation.Mode.None) continue;
+                if (s == this || !s.interactable || s.navigation.mode == Navigation.Mode.None) continue;
                 Vector3 v = s.transform.position - from;
                 float along = v.x * dir.x + v.y * dir.y;
                 if (along <= 0) continue;
@@ -179,6 +179,21 @@ namespace UnityEngine.UI
     }
 
     public class LayoutGroup : UIBehaviour { }
-    public class VerticalLayoutGroup : LayoutGroup { }
+    public class VerticalLayoutGroup : LayoutGroup
+    {
+        public float spacing;
+
+        // Stacks the active children downward from the group's origin, each by its height and the spacing.
+        protected void LateUpdate()
+        {
+            float y = 0;
+            foreach (Transform c in transform)
+            {
+                if (!c.gameObject.activeSelf) continue;
+                c.localPosition = new Vector3(0, y, c.localPosition.z);
+                y -= ((RectTransform)c).sizeDelta.y + spacing;
+            }
+        }
+    }
     public class HorizontalLayoutGroup : LayoutGroup { }
 }
