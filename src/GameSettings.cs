@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -93,5 +94,40 @@ public class GameSettings : MonoBehaviour
 	public void LoadScene(string sceneName)
 	{
 		SceneManager.LoadScene(sceneName);
+	}
+
+	public bool ShowOtherLogs;
+	// Set in the Mac App Store's build.
+	public bool MacAppStore;
+
+	public bool IsMacAppStore()
+	{
+		return MacAppStore && Application.platform == RuntimePlatform.OSXPlayer;
+	}
+
+	private Dictionary<string, Sprite> _Icons;
+	// The menu's icons by name, from Resources/Icons.
+	public Dictionary<string, Sprite> Icons
+	{
+		get
+		{
+			if (_Icons == null)
+			{
+				_Icons = new Dictionary<string, Sprite>();
+				foreach (Sprite icon in Resources.LoadAll<Sprite>("Icons"))
+					_Icons[icon.name] = icon;
+			}
+			return _Icons;
+		}
+	}
+
+	// Closes an open confirm box as a "no"; false when none is open.
+	public static bool TryCloseConfirmBox()
+	{
+		ConfirmBox box = ConfirmBox.Get();
+		if (!box || !box.gameObject.activeSelf)
+			return false;
+		box.Close(false);
+		return true;
 	}
 }

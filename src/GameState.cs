@@ -9,6 +9,10 @@ public class GameState : MonoBehaviour
 	{
 		public bool TutorialPrompted;
 		public Dictionary<string, float> GentelmanTournamentTime = new Dictionary<string, float>();
+		public bool TwitchEnabled;
+		public string TwitchChannel = "";
+		// The scores of the online battles played.
+		public List<int> MultiScores = new List<int>();
 	}
 
 	private static GameState _Instance = null;
@@ -51,5 +55,18 @@ public class GameState : MonoBehaviour
 	void Awake()
 	{
 		GetData();
+	}
+
+	// This is the Steam build (Steam itself may not be running).
+	public bool SteamEnabled = true;
+	public bool GOGGalaxyEnabled = false;
+
+	// The multiplayer high score: the sum of the online battles' scores.
+	public int UpdateCurrentMultiHighScore()
+	{
+		int sum = 0;
+		foreach (int score in GetData().MultiScores)
+			sum += score;
+		return sum;
 	}
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// The game's sounds: a scene's ambience, looped, from Resources/Sounds/Ambience/<scene name>.
+// The game's sounds: a scene's ambience, looped, from Resources/Sounds/Ambience/<scene name>;
+// the menu's sounds, once each, from Resources/Sounds/Menu/<name>.
 public class SoundManager : MonoBehaviour
 {
     private static SoundManager _Instance = null;
@@ -35,5 +36,14 @@ public class SoundManager : MonoBehaviour
     {
         if (Ambience)
             Ambience.Stop();
+    }
+
+    private AudioSource MenuSounds;
+
+    public void PlayMenuSound(string soundName)
+    {
+        if (!MenuSounds)
+            MenuSounds = gameObject.AddComponent<AudioSource>();
+        MenuSounds.PlayOneShot(Resources.Load<AudioClip>("Sounds/Menu/" + soundName));
     }
 }
