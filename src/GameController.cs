@@ -46,6 +46,8 @@ public class GameController : GameBaseController, NextTurnTypingListener
 
     IEnumerator Begin()
     {
+        // The online battle's other side loads the scene when the master's roles come.
+        yield return new WaitUntil(() => SceneController.Instance.SceneLoaded);
         if (SceneController.Instance.Intro)
             yield return Say(SceneController.Instance.Intro.Sentences);
         NextRound();
@@ -60,6 +62,19 @@ public class GameController : GameBaseController, NextTurnTypingListener
             Debug.Log(speaker.GentelmanId + ": " + line.Text);
             speaker.SentenceUI.Say(line.Text);
             yield return new WaitForSeconds(LineTime);
+        }
+    }
+
+    // The online battle ends when the other side leaves (the room under two players) before the end:
+    // without its controller the scene closes to "winlose" as disconnected (SceneController.Update).
+    new void Update()
+    {
+        base.Update();
+        if (GameSettings.Instance.GameType == GameSettings.EGameType.MULTIPLAYER && !WasUpdateMultiplayerWinLoseType &&
+            (!PhotonNetwork.connected || PhotonNetwork.room == null || PhotonNetwork.room.playerCount < 2))
+        {
+            Debug.Log("The other side has left");
+            Destroy(gameObject);
         }
     }
 
@@ -94,7 +109,7 @@ public class GameController : GameBaseController, NextTurnTypingListener
     }
 
     // Draws an atom that fits from the round's deck, weighted by its dealing weight; null when none is left.
-    private Atom Deal(System.Func<Atom, bool> fits)
+    protected virtual Atom Deal(System.Func<Atom, bool> fits)
     {
         List<Atom> atoms = Deck.Where(fits).ToList();
         int draw = Random.Range(0, atoms.Sum(a => a.Weight));
@@ -142,13 +157,30 @@ public class GameController : GameBaseController, NextTurnTypingListener
 
     public override bool OnCloudButton(int index)
     {
-        return IsHuman(CurrentPlayer) && Pick(Board[index]);
+        return IsHuman(CurrentPlayer) && OnPick(false, index);
     }
 
     public override void OnHandButton(int index)
     {
         if (IsHuman(CurrentPlayer))
-            Pick(Players[CurrentPlayer].Hand[index]);
+            OnPick(true, index);
+    }
+
+    // The current player's pick from his hand or the board (the online battle's other side sends its own).
+    public bool OnPick(bool hand, int index)
+    {
+        int player = CurrentPlayer;
+        if (!Pick(hand ? Players[player].Hand[index] : Board[index]))
+            return false;
+        OnMove(player, "OnPick", hand, index);
+        return true;
+    }
+
+    // The online battle sends each move (a pick, a pass, a fail) of the player at this computer to the other side.
+    private void OnMove(int player, string move, params object[] args)
+    {
+        if (GameSettings.Instance.GameType == GameSettings.EGameType.MULTIPLAYER && IsHuman(player))
+            OSNetViewController.Instance.Send(move, args);
     }
 
     // The current player's pick: the FAIL atom is a fail from its button, an invalid atom is refused,
@@ -224,10 +256,18 @@ public class GameController : GameBaseController, NextTurnTypingListener
         BeginTurn();
     }
 
+    // Only a human player here runs out of time: not the computer, and the online battle's other side sends its own.
     public override void OnTimerDone()
     {
-        if (!WaitingForPick)
+        if (IsHuman(CurrentPlayer))
+            OnTimeOut(CurrentPlayer);
+    }
+
+    public void OnTimeOut(int player)
+    {
+        if (!WaitingForPick || player != CurrentPlayer)
             return;
+        OnMove(player, "OnFail", player);
         EndTurn();
         Debug.Log(Players[CurrentPlayer].GentelmanId + " runs out of time");
         SceneController.Instance.Fail.SetupFromTimer(CurrentPlayer);
@@ -252,6 +292,7 @@ public class GameController : GameBaseController, NextTurnTypingListener
     {
         if (!WaitingForPick || playerIndex != CurrentPlayer)
             return;
+        OnMove(playerIndex, "OnPass", playerIndex);
         EndTurn();
         Done[playerIndex] = true;
         Debug.Log(Players[playerIndex].GentelmanId + " passes");
@@ -324,6 +365,11 @@ public class GameController : GameBaseController, NextTurnTypingListener
         // The left gentleman is the player's (in a local battle, the first player's).
         if (RazerController.Instance)
             RazerController.Instance.OnFinish(winner == 0);
+        if (GameSettings.Instance.GameType == GameSettings.EGameType.MULTIPLAYER)
+        {
+            GameSettings.Instance.UpdateMultiplayerWinLoseType();
+            WasUpdateMultiplayerWinLoseType = true;
+        }
         GameState.Instance.Save();
         StartCoroutine(End(winner));
     }

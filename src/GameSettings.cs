@@ -73,15 +73,18 @@ public class GameSettings : MonoBehaviour
 		return Tutorial;
 	}
 
-	// Records how the battle ended for this side (the left gentleman's): won, lost or the opponent left.
+	// Records how the battle ended for this side (the left gentleman's; online, the other side plays the right one):
+	// won, lost or the opponent left.
 	public void UpdateMultiplayerWinLoseType()
 	{
+		WinLoseController.WinLoseFinalWinner local = GameType == EGameType.MULTIPLAYER && !PhotonNetwork.isMasterClient ?
+			WinLoseController.WinLoseFinalWinner.RIGHT : WinLoseController.WinLoseFinalWinner.LEFT;
 		if (WinLoseDisconnected)
 			MultiplayerWinLoseType = EMultiplayerWinLoseType.DISCONNECTED;
 		else if (FinalWinner == WinLoseController.WinLoseFinalWinner.NONE)
 			MultiplayerWinLoseType = EMultiplayerWinLoseType.NONE;
 		else
-			MultiplayerWinLoseType = FinalWinner == WinLoseController.WinLoseFinalWinner.LEFT ? EMultiplayerWinLoseType.WIN : EMultiplayerWinLoseType.LOSE;
+			MultiplayerWinLoseType = FinalWinner == local ? EMultiplayerWinLoseType.WIN : EMultiplayerWinLoseType.LOSE;
 	}
 
 	// The online battle's net controller: the scene's "NetController" object (with its PhotonView).

@@ -1,4 +1,51 @@
-// The online battle's side that follows the master.
+using System.Collections.Generic;
+
+// The online battle's side that follows the master: it plays the right gentleman and never deals; each
+// round's board and hands, and tea's new hands, are the atoms the master sent, in the order it drew them.
 public class MultiSlaveGameController : GameController
 {
+    private Queue<string[]> Deals = new Queue<string[]>();
+    private Queue<string> Dealt = new Queue<string>();
+    private bool WaitingForDeal;
+
+    protected override bool IsHuman(int player)
+    {
+        return player == 1;
+    }
+
+    // A round begins once the master's deal for it has come.
+    public override void NextRound()
+    {
+        WaitingForDeal = Deals.Count == 0;
+        if (WaitingForDeal)
+            return;
+        Dealt = new Queue<string>(Deals.Dequeue());
+        base.NextRound();
+    }
+
+    public void OnDeal(string[] atoms)
+    {
+        Deals.Enqueue(atoms);
+        if (WaitingForDeal)
+            NextRound();
+    }
+
+    // Tea here is asked of the master, whose new hand comes back as OnTea.
+    public override void OnTeaDrinking()
+    {
+        if (WaitingForPick && IsHuman(CurrentPlayer))
+            OSNetViewController.Instance.Send("OnTea", (object)new string[0]);
+    }
+
+    public void OnTea(string[] hand)
+    {
+        Dealt = new Queue<string>(hand);
+        base.OnTeaDrinking();
+    }
+
+    protected override Atom Deal(System.Func<Atom, bool> fits)
+    {
+        string id = Dealt.Dequeue();
+        return id == "" ? null : AtomManager.Instance.Atoms[id];
+    }
 }

@@ -8,7 +8,9 @@ namespace Example
     // The battle in the pet shop ("petstore"), with a board of 12 atom buttons. Arguments `<mode> [left] [right]`: mode single, story,
     // tutorial or local (default single), the two gentlemen by GentelmenList row (default John, Margaret),
     // set in GameSettings as the selection screen would. Each side has its cards (two hand atoms, Tea,
-    // Pass), HP bar and name, speech bubble, notifier, cup and turn indicator.
+    // Pass), HP bar and name, speech bubble, notifier, cup and turn indicator. `online master|slave [left] [right]`:
+    // the online battle, connected in a room of two, as the master or the other side; the scene holds the
+    // net controller ("NetController": PhotonView and OSNetViewController).
     [Scene("game")]
     public static class GameScene
     {
@@ -16,10 +18,19 @@ namespace Example
         {
             string[] args = Host.Args;
             string mode = args.Length > 0 ? args[0] : "single";
-            if (!new[] { "single", "story", "tutorial", "local" }.Contains(mode))
-                Debug.LogError("Unknown mode " + mode + " (single, story, tutorial, local): playing single");
+            if (!new[] { "single", "story", "tutorial", "local", "online" }.Contains(mode))
+                Debug.LogError("Unknown mode " + mode + " (single, story, tutorial, local, online): playing single");
             GameSettings settings = GameSettings.Instance;
             settings.GameType = mode == "local" ? GameSettings.EGameType.LOCAL_MULTIPLAYER : GameSettings.EGameType.SINGLEPLAYER;
+            if (mode == "online")
+            {
+                settings.GameType = GameSettings.EGameType.MULTIPLAYER;
+                PhotonNetwork.connected = true;
+                PhotonNetwork.room = new Room { playerCount = 2 };
+                PhotonNetwork.isMasterClient = args.Length < 2 || args[1] != "slave";
+                args = args.Skip(1).ToArray();
+                Add<PhotonView>(null, "NetController").gameObject.AddComponent<OSNetViewController>();
+            }
             settings.SinglePlayerGameType = mode == "story" ? GameSettings.ESinglePlayerGameType.STORY : GameSettings.ESinglePlayerGameType.INSTANT;
             settings.Tutorial = mode == "tutorial";
             settings.GentelmanOneId = args.Length > 1 ? args[1] : "John";
@@ -89,6 +100,8 @@ namespace Example
             scene.SinglePlayerGameControllerPrefab = Engine.Prefab(Add<SinglePlayerGameController>(null, "SinglePlayerGameController"));
             scene.TutorialGameControllerPrefab = Engine.Prefab(Add<TutorialGameController>(null, "TutorialGameController"));
             scene.MultiLocalGameControllerPrefab = Engine.Prefab(Add<MultiLocalGameController>(null, "MultiLocalGameController"));
+            scene.MultiMasterGameControllerPrefab = Engine.Prefab(Add<MultiMasterGameController>(null, "MultiMasterGameController"));
+            scene.MutliSlaveGameControllerPrefab = Engine.Prefab(Add<MultiSlaveGameController>(null, "MultiSlaveGameController"));
         }
 
         // A new object under `parent` holding a T.

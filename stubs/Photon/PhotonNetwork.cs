@@ -2,6 +2,7 @@
 // sets the connection state; a PhotonView keeps the RPCs it sends, as nobody is on the other end.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public static class PhotonNetwork
@@ -29,6 +30,6 @@ public class PhotonView : MonoBehaviour
     public void RPC(string methodName, PhotonTargets target, params object[] parameters)
     {
         SentRPCs.Add((methodName, target, parameters));
-        Debug.Log("RPC " + methodName + " to " + target + " (" + string.Join(", ", parameters) + ")");
+        Debug.Log("RPC " + methodName + " to " + target + " (" + string.Join(", ", parameters.Select(p => p is Array a ? string.Join(" ", a.Cast<object>()) : p)) + ")");
     }
 }
