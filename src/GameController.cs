@@ -362,9 +362,9 @@ public class GameController : GameBaseController, NextTurnTypingListener
         int winner = Players[1].HP > Players[0].HP ? 1 : 0;
         GameSettings.Instance.FinalWinner = winner == 0 ? WinLoseController.WinLoseFinalWinner.LEFT : WinLoseController.WinLoseFinalWinner.RIGHT;
         Debug.Log("Winner: " + Players[winner].GentelmanId);
-        // The left gentleman is the player's (in a local battle, the first player's).
+        // The winner is the player's when he is played here (in a local battle, the first player's).
         if (RazerController.Instance)
-            RazerController.Instance.OnFinish(winner == 0);
+            RazerController.Instance.OnFinish(IsHuman(winner) && (winner == 0 || !IsHuman(0)));
         if (GameSettings.Instance.GameType == GameSettings.EGameType.MULTIPLAYER)
         {
             GameSettings.Instance.UpdateMultiplayerWinLoseType();

@@ -18,6 +18,7 @@ public class MainMenuTests
         Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ohsir-" + Guid.NewGuid());
         Resources.RootPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         Engine.SceneBuilder = Example.Host.Load;
+        Example.Host.Args = new string[0];
         Example.Host.Load("mainmenu");
         Engine.Run(2f);
     }
@@ -85,7 +86,8 @@ public class MainMenuTests
         Click("Practice");
         Assert.Equal("Basic|Advanced|Back", Shown);
         Click("Advanced");
-        Assert.Equal("tutorialadvanced", Engine.ActiveScene);
+        Assert.Equal("game", Engine.ActiveScene);
+        Assert.IsType<TutorialGameController>(GameBaseController.Instance);
         Assert.True(GameSettings.Instance.IsTutorial());
         Assert.Equal(GameSettings.EGameType.SINGLEPLAYER, GameSettings.Instance.GameType);
     }
@@ -138,7 +140,8 @@ public class MainMenuTests
         Click("Quick play");
         Assert.Equal("Would you like to play the tutorial first?", ConfirmBox.Get().Message.text);
         Click("Yes");
-        Assert.Equal("tutorial", Engine.ActiveScene);
+        Assert.Equal("game", Engine.ActiveScene);
+        Assert.IsType<TutorialGameController>(GameBaseController.Instance);
         Assert.True(GameSettings.Instance.IsTutorial());
 
         GameSettings.Instance.LoadScene("mainmenu");

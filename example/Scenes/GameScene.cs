@@ -17,24 +17,29 @@ namespace Example
         public static void Build()
         {
             string[] args = Host.Args;
-            string mode = args.Length > 0 ? args[0] : "single";
-            if (!new[] { "single", "story", "tutorial", "local", "online" }.Contains(mode))
-                Debug.LogError("Unknown mode " + mode + " (single, story, tutorial, local, online): playing single");
+            // Started with arguments, the scene sets GameSettings as the selection screen would; loaded
+            // from the menu, it keeps what the menu set.
             GameSettings settings = GameSettings.Instance;
-            settings.GameType = mode == "local" ? GameSettings.EGameType.LOCAL_MULTIPLAYER : GameSettings.EGameType.SINGLEPLAYER;
-            if (mode == "online")
+            if (args.Length > 0)
             {
-                settings.GameType = GameSettings.EGameType.MULTIPLAYER;
-                PhotonNetwork.connected = true;
-                PhotonNetwork.room = new Room { playerCount = 2 };
-                PhotonNetwork.isMasterClient = args.Length < 2 || args[1] != "slave";
-                args = args.Skip(1).ToArray();
-                Add<PhotonView>(null, "NetController").gameObject.AddComponent<OSNetViewController>();
+                string mode = args[0];
+                if (!new[] { "single", "story", "tutorial", "local", "online" }.Contains(mode))
+                    Debug.LogError("Unknown mode " + mode + " (single, story, tutorial, local, online): playing single");
+                settings.GameType = mode == "local" ? GameSettings.EGameType.LOCAL_MULTIPLAYER : GameSettings.EGameType.SINGLEPLAYER;
+                if (mode == "online")
+                {
+                    settings.GameType = GameSettings.EGameType.MULTIPLAYER;
+                    PhotonNetwork.connected = true;
+                    PhotonNetwork.room = new Room { playerCount = 2 };
+                    PhotonNetwork.isMasterClient = args.Length < 2 || args[1] != "slave";
+                    args = args.Skip(1).ToArray();
+                    Add<PhotonView>(null, "NetController").gameObject.AddComponent<OSNetViewController>();
+                }
+                settings.SinglePlayerGameType = mode == "story" ? GameSettings.ESinglePlayerGameType.STORY : GameSettings.ESinglePlayerGameType.INSTANT;
+                settings.Tutorial = mode == "tutorial";
+                settings.GentelmanOneId = args.Length > 1 ? args[1] : "John";
+                settings.GentelmanTwoId = args.Length > 2 ? args[2] : "Margaret";
             }
-            settings.SinglePlayerGameType = mode == "story" ? GameSettings.ESinglePlayerGameType.STORY : GameSettings.ESinglePlayerGameType.INSTANT;
-            settings.Tutorial = mode == "tutorial";
-            settings.GentelmanOneId = args.Length > 1 ? args[1] : "John";
-            settings.GentelmanTwoId = args.Length > 2 ? args[2] : "Margaret";
 
             SceneController scene = Add<SceneController>(null, "SceneController");
             scene.gameObject.AddComponent<AudioSource>();

@@ -61,6 +61,8 @@ namespace Example
             Add<EventSystem>(null, "EventSystem", 0, 0);
             NewStartController start = Add<NewStartController>(null, "NewStartController", 0, 0);
             start.SplashScreenBackground = Add<Image>(ui, "Splash", 0, 0).gameObject;
+            // The tutorials are single-player battles in the example's battle scene.
+            start.TutorialScene = start.AdvancedTutorialScene = "game";
         }
 
         private static T Add<T>(Transform parent, string name, float x, float y) where T : Component
