@@ -17,6 +17,7 @@ public class CameraController : MonoBehaviour
 
     public void FadeIn(float delay)
     {
+        Fader.SetActive(true);
         LeanTween.delayedCall(delay + FadeTime, () => Fader.SetActive(false));
     }
 

@@ -368,6 +368,7 @@ public class GameController : GameBaseController, NextTurnTypingListener
         if (GameSettings.Instance.GameType == GameSettings.EGameType.MULTIPLAYER)
         {
             GameSettings.Instance.UpdateMultiplayerWinLoseType();
+            GameState.Instance.GetData().MultiScores.Add(GameSettings.Instance.MultiplayerWinLoseType == GameSettings.EMultiplayerWinLoseType.WIN ? 1 : 0);
             WasUpdateMultiplayerWinLoseType = true;
         }
         GameState.Instance.Save();

@@ -11,7 +11,7 @@ public class GameState : MonoBehaviour
 		public Dictionary<string, float> GentelmanTournamentTime = new Dictionary<string, float>();
 		public bool TwitchEnabled;
 		public string TwitchChannel = "";
-		// The scores of the online battles played.
+		// The scores of the online battles played: 1 for a win, 0 for a loss.
 		public List<int> MultiScores = new List<int>();
 	}
 

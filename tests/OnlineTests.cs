@@ -115,6 +115,7 @@ public class OnlineTests
         Feed(("OnFail", new object[] { 0 }));
         Until(() => GameSettings.Instance.FinalWinner == WinLoseController.WinLoseFinalWinner.RIGHT);
         Assert.Equal(WinLose.WIN, GameSettings.Instance.MultiplayerWinLoseType);
+        Assert.Equal(1, GameState.Instance.UpdateCurrentMultiHighScore());
         PhotonNetwork.room.playerCount = 1;
         Until(() => Engine.ActiveScene == "winlose");
         Assert.Equal(WinLose.WIN, GameSettings.Instance.MultiplayerWinLoseType);

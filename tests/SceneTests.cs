@@ -43,7 +43,7 @@ public class SceneTests
             Assert.Equal(new[] { 0, 1 }, players.Select(p => p.Index));
             Assert.Equal(type, GameBaseController.Instance.GetType());
             Assert.Same(players, GameBaseController.Instance.Players);
-            Assert.True(GameBaseController.Instance.KeyboardNavigationDisabled);
+            Assert.False(OSInputController.Instance.KeyboardNavigationEnabled);
             Assert.Equal(new Color(0.2f, 0.6f, 0.2f), Chroma.Instance.Keyboard[Key.O]);
 
             Assert.Equal(new[] { "I bought this parrot here not half an hour ago.", "A fine bird. It is resting.", "Resting? It is dead!" },

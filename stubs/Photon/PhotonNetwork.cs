@@ -17,7 +17,7 @@ public class Room
     public int playerCount;
 }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer }
+public enum PhotonTargets { Others }
 
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
