@@ -14,7 +14,6 @@ public class Atom : ScriptableObject
     public bool HasPlural;
     public bool PluralIsSameAsSingle;
     public string GentelmanRestricted;
-    public string SceneRestricted;
     public List<string> Vulnerabilities;
     public int Points;
     public int Weight;
@@ -30,7 +29,6 @@ public class Atom : ScriptableObject
         atom.HasPlural = row._TextPlural.Length > 0;
         atom.PluralIsSameAsSingle = row._Text == row._TextPlural;
         atom.GentelmanRestricted = row._Gentelman;
-        atom.SceneRestricted = row._Scene;
         atom.Vulnerabilities = row._Vulnerability;
         atom.Points = row._Points;
         atom.Weight = row._Weight;
@@ -44,7 +42,6 @@ public class Atom : ScriptableObject
     public bool IsVerbphrase() { return Type == AtomType.VERBPHRASE; }
     public bool IsConnector() { return Type == AtomType.CONNECTOR; }
     public bool IsFinisher() { return Type == AtomType.FINISHER; }
-    public bool IsContinuation() { return Type == AtomType.CONTINUATION; }
     public bool IsFail() { return Type == AtomType.FAIL; }
     public bool IsGentelmanRestricted() { return GentelmanRestricted.Length > 0; }
     public bool HasAlternative() { return FinisherAlternative.Length > 0; }

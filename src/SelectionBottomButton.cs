@@ -1,7 +1,6 @@
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-// A button along the bottom of the selection screen: clicks count only while CanOnClick.
+// A button along the bottom of the selection screen: OnClick counts only while CanOnClick.
 public class SelectionBottomButton : Button
 {
 	public bool CanOnClick = true;
@@ -10,10 +9,5 @@ public class SelectionBottomButton : Button
 	{
 		if (CanOnClick && interactable)
 			onClick.Invoke();
-	}
-
-	public override void OnPointerClick(PointerEventData eventData)
-	{
-		OnClick();
 	}
 }

@@ -10,8 +10,6 @@ public class VOPlayer : MonoBehaviour
 	void Awake()
 	{
 		Instance = this;
-		if (!Audio)
-			Audio = GetComponent<AudioSource>();
 	}
 
 	public bool IsAudioPlaying()

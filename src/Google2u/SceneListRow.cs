@@ -13,7 +13,6 @@ namespace Google2u
                     Google2u.IGoogle2uRow
 
     {
-        public System.String _Name;
         public System.String _Scene;
 
 
@@ -28,64 +27,7 @@ namespace Google2u
             , string __ToUnlock
    )
         {
-            _Name = __Name.Trim();
-        
             _Scene = __Scene.Trim();
-        }
-    
-        public Int32 Length
-        {
-            get
-            {
-               return 2;
-            }
-        }
-
-        public string this[int i]
-        {
-            get { return GetStringDataByIndex(i); }
-        }
-
-        public string GetStringDataByIndex(int index)
-        {
-            string returnValue = string.Empty;
-
-            switch (index)
-            {
-                case 0:
-                    returnValue = _Name.ToString();
-                    break;
-                case 1:
-                    returnValue = _Scene.ToString();
-                    break;
-            }
-            return returnValue;
-        }
-
-        public string GetStringData(string colID)
-        {
-            string returnValue = string.Empty;
-
-            switch (colID)
-            {
-                case "Name":
-                    returnValue = _Name.ToString();
-                    break;
-                case "Scene":
-                    returnValue = _Scene.ToString();
-                    break;
-            }
-
-            return returnValue;
-        }
-
-
-        public override string ToString()
-        {
-            string returnValue = string.Empty;
-            returnValue += "{Name : " + _Name.ToString() + "} ";
-            returnValue += "{Scene : " + _Scene.ToString() + "} ";
-            return returnValue;
         }
     }
 }

@@ -14,7 +14,6 @@ namespace Corale.Colore.Core
         static byte ToByte(float v) { return (byte)Math.Round(Math.Clamp(v, 0f, 1f) * 255); }
         public static readonly Color Black = new Color(0f, 0f, 0f), White = new Color(1f, 1f, 1f), Red = new Color(1f, 0f, 0f),
             Green = new Color(0f, 1f, 0f), Orange = new Color(1f, 0.65f, 0f), Purple = new Color(0.5f, 0f, 0.5f);
-        public override string ToString() { return "(" + R + ", " + G + ", " + B + ")"; }
     }
 
     public interface IChroma

@@ -3,6 +3,5 @@ namespace Google2u
 {
     public interface IGoogle2uDB
     {
-        IGoogle2uRow GetGenRow(string in_RowString);
     }
 }

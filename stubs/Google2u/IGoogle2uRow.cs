@@ -3,7 +3,5 @@ namespace Google2u
 {
     public interface IGoogle2uRow
     {
-        string GetStringDataByIndex(int index);
-        string GetStringData(string colID);
     }
 }

@@ -17,13 +17,6 @@ public static class LeanTween
         return Add(rectTrans, time, p => { Vector2 a = rectTrans.anchoredPosition; a.y = from + (to - from) * p; rectTrans.anchoredPosition = a; });
     }
 
-    public static LTDescr moveY(GameObject gameObject, float to, float time)
-    {
-        Transform t = gameObject.transform;
-        float from = t.position.y;
-        return Add(gameObject, time, p => { Vector3 v = t.position; v.y = from + (to - from) * p; t.position = v; });
-    }
-
     public static LTDescr moveLocalY(GameObject gameObject, float to, float time)
     {
         Transform t = gameObject.transform;

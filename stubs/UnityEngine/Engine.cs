@@ -14,7 +14,6 @@ namespace UnityEngine
         private static readonly List<GameObject> objects = new List<GameObject>();
         private static readonly HashSet<Behaviour> awoken = new HashSet<Behaviour>();
         private static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
-        private static readonly List<(float at, Object owner, Action action)> delayed = new List<(float, Object, Action)>();
         private static readonly List<(float at, Object obj)> toDestroy = new List<(float, Object)>();
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         private static int loading;
@@ -29,7 +28,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
-            objects.Clear(); awoken.Clear(); started.Clear(); delayed.Clear(); toDestroy.Clear();
+            objects.Clear(); awoken.Clear(); started.Clear(); toDestroy.Clear();
             loading = 0; sceneToLoad = null; ActiveScene = ""; QuitRequested = false;
             Time.Reset(); Input.Reset(); Resources.Reset();
             UnityEngine.EventSystems.EventSystem.current = null;
@@ -53,7 +52,7 @@ namespace UnityEngine
             return obj;
         }
 
-        /// Runs one frame of `deltaTime` seconds: Start, Update, coroutines, LateUpdate, delayed calls, destroys, scene loads.
+        /// Runs one frame of `deltaTime` seconds: Start, Update, coroutines, LateUpdate, destroys, scene loads.
         public static void Frame(float deltaTime = 1f / 60f)
         {
             Time.Advance(deltaTime);
@@ -62,11 +61,6 @@ namespace UnityEngine
             foreach (Behaviour b in Behaviours().ToList()) if (b.isActiveAndEnabled && started.Contains(b)) Send(b, "Update");
             foreach (MonoBehaviour m in Behaviours().OfType<MonoBehaviour>().ToList()) RunCoroutines(m);
             foreach (Behaviour b in Behaviours().ToList()) if (b.isActiveAndEnabled && started.Contains(b)) Send(b, "LateUpdate");
-            foreach (var d in delayed.Where(d => d.at <= Time.unscaledTime).ToList())
-            {
-                delayed.Remove(d);
-                if (d.owner == null || d.owner) d.action();
-            }
             foreach (var d in toDestroy.Where(d => d.at <= Time.time).ToList()) { toDestroy.Remove(d); DestroyNow(d.obj); }
             Input.EndFrame();
             if (sceneToLoad != null)
@@ -157,8 +151,6 @@ namespace UnityEngine
             catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
         }
 
-        internal static void Delay(Object owner, float seconds, Action action) { delayed.Add((Time.unscaledTime + seconds, owner, action)); }
-
         internal static void Destroy(Object obj, float t) { toDestroy.Add((Time.time + t, obj)); }
         internal static void DestroyNow(Object obj)
         {
@@ -213,7 +205,6 @@ namespace UnityEngine
             switch (c.waiting)
             {
                 case WaitForSeconds _: return Time.time < c.waitUntil;
-                case WaitForSecondsRealtime _: return Time.unscaledTime < c.waitUntil;
                 case Coroutine inner: return !inner.done;
                 default: return false;
             }
@@ -233,7 +224,6 @@ namespace UnityEngine
                 if (y is IEnumerator nested) { c.stack.Push(nested); continue; }
                 c.waiting = y;
                 if (y is WaitForSeconds w) c.waitUntil = Time.time + w.seconds;
-                if (y is WaitForSecondsRealtime wr) c.waitUntil = Time.unscaledTime + wr.seconds;
                 return;
             }
             c.done = true;
@@ -260,7 +250,7 @@ namespace UnityEngine
 
         private static GameObject CopyTree(GameObject g, Dictionary<object, object> map)
         {
-            var copy = new GameObject(g.name) { tag = g.tag, layer = g.layer };
+            var copy = new GameObject(g.name) { tag = g.tag };
             copy.activeSelfField = g.activeSelfField;
             map[g] = copy;
             map[g.transform] = copy.transform;

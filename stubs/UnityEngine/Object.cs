@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -27,10 +26,8 @@ namespace UnityEngine
         public override bool Equals(object o) { return o is Object ob ? this == ob : (o == null && !this); }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
-        public int GetInstanceID() { return GetHashCode(); }
 
         public static void Destroy(Object obj, float t = 0f) { if (obj) Engine.Destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -46,16 +43,14 @@ namespace UnityEngine
             if (t) { t.position = position; t.rotation = rotation; }
             return copy;
         }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
 
         public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
         public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
         public static Object[] FindObjectsOfType(Type type)
         {
             var found = Engine.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c));
-            Array result = Array.CreateInstance(type, 0);
             var list = found.ToList();
-            result = Array.CreateInstance(type, list.Count);
+            Array result = Array.CreateInstance(type, list.Count);
             for (int i = 0; i < list.Count; i++) result.SetValue(list[i], i);
             return (Object[])result;
         }
@@ -72,9 +67,7 @@ namespace UnityEngine
         internal bool activeSelfField = true;
         internal bool isAsset;
         public string tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -87,9 +80,8 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelfField; } }
         public bool activeInHierarchy { get { return !destroyed && activeSelfField && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+        public bool active { get { return activeInHierarchy; } }
         public bool GetActive() { return activeInHierarchy; }
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -118,11 +110,6 @@ namespace UnityEngine
         {
             return Engine.Hierarchy(this).Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
         }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent) { T c = t.gameObject.GetComponent<T>(); if (c != null && !(c is Object o && !o)) return c; }
-            return default(T);
-        }
 
         // Finds an active object by name, or by path "A/B" ("/A/B" starts at a root).
         public static GameObject Find(string path)
@@ -139,7 +126,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string t) { return Engine.Live().FirstOrDefault(g => g.activeInHierarchy && g.tag == t); }
     }
 
     public class Component : Object
@@ -149,12 +135,7 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type t) { return gameObject.GetComponent(t); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
-        public bool CompareTag(string t) { return gameObject.tag == t; }
     }
 
     public class Behaviour : Component
@@ -179,17 +160,8 @@ namespace UnityEngine
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = Engine.FindMethod(GetType(), methodName);
-            Coroutine c = StartCoroutine((IEnumerator)m.Invoke(this, null));
-            c.method = methodName;
-            return c;
-        }
-        public void StopCoroutine(Coroutine c) { if (c != null) c.done = true; }
-        public void StopCoroutine(string methodName) { foreach (var c in coroutines) if (c.method == methodName) c.done = true; }
+        public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Engine.FindMethod(GetType(), methodName).Invoke(this, null)); }
         public void StopAllCoroutines() { foreach (var c in coroutines) c.done = true; }
-        public void Invoke(string methodName, float time) { Engine.Delay(this, time, () => Engine.Send(this, methodName)); }
         public static void print(object message) { Debug.Log(message); }
     }
 
@@ -197,15 +169,12 @@ namespace UnityEngine
     {
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
-        internal string method;
         internal object waiting;
         internal float waitUntil;
     }
 
     public class YieldInstruction { }
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-    public sealed class WaitForSecondsRealtime : YieldInstruction { internal float seconds; public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; } }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }

@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         public static string RootPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         private static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
-        private static readonly string[] Text = { ".json", ".txt", ".csv", ".bytes" }, Image = { ".png", ".jpg" }, Sound = { ".wav" };
+        private static readonly string[] Text = { ".json", ".txt", ".csv" }, Image = { ".png" }, Sound = { ".wav" };
 
         internal static void Reset() { cache.Clear(); }
 
@@ -56,15 +56,14 @@ namespace UnityEngine
         private static Object LoadFile(string file, Type type)
         {
             string ext = Path.GetExtension(file).ToLowerInvariant();
-            Type made = Text.Contains(ext) ? typeof(TextAsset) : Image.Contains(ext) ? (type == typeof(Texture2D) ? typeof(Texture2D) : typeof(Sprite)) : Sound.Contains(ext) ? typeof(AudioClip) : null;
+            Type made = Text.Contains(ext) ? typeof(TextAsset) : Image.Contains(ext) ? typeof(Sprite) : Sound.Contains(ext) ? typeof(AudioClip) : null;
             if (made == null || !type.IsAssignableFrom(made)) return null;
             string key = file + "|" + made.Name;
             if (cache.TryGetValue(key, out Object asset)) return asset;
             string name = Path.GetFileNameWithoutExtension(file);
             if (made == typeof(TextAsset)) asset = new TextAsset(File.ReadAllText(file)) { name = name };
             else if (made == typeof(AudioClip)) asset = AudioClip.FromWav(name, File.ReadAllBytes(file));
-            else if (made == typeof(Sprite)) asset = new Sprite { name = name };
-            else asset = new Texture2D { name = name };
+            else asset = new Sprite { name = name };
             if (asset != null) cache[key] = asset;
             return asset;
         }
@@ -74,11 +73,9 @@ namespace UnityEngine
     {
         public readonly string text;
         public TextAsset(string text) { this.text = text; }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
     }
 
-    public class Texture2D : Object { public int width, height; }
-    public class Sprite : Object { public Texture2D texture; }
+    public class Sprite : Object { }
 
     public enum AudioDataLoadState { Unloaded, Loading, Loaded, Failed }
 
@@ -139,14 +136,12 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f, pitch = 1f;
-        public bool loop, mute, playOnAwake;
+        public bool loop;
         private float endsAt = -1;
 
         public bool isPlaying { get { return clip != null && (loop ? endsAt >= 0 : Time.unscaledTime < endsAt); } }
         public void Play() { if (clip != null) { Debug.Log("Play " + clip.name); endsAt = Time.unscaledTime + clip.length; } }
         public void Stop() { endsAt = -1; }
-        public void Pause() { endsAt = -1; }
         public void PlayOneShot(AudioClip c, float volumeScale = 1f) { if (c != null) Debug.Log("Play " + c.name); }
     }
 }

@@ -9,7 +9,6 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
 
     public abstract class UnityEventBase { }
 
@@ -17,18 +16,7 @@ namespace UnityEngine.Events
     {
         private readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
-        public void RemoveListener(UnityAction call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke() { foreach (UnityAction c in calls.ToList()) c(); }
-    }
-
-    public class UnityEvent<T0> : UnityEventBase
-    {
-        private readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
-        public void Invoke(T0 arg) { foreach (UnityAction<T0> c in calls.ToList()) c(arg); }
     }
 }
 
@@ -39,7 +27,6 @@ namespace UnityEngine.EventSystems
     public interface IEventSystemHandler { }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
     public interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
     public interface IDeselectHandler : IEventSystemHandler { void OnDeselect(BaseEventData eventData); }
 
@@ -50,7 +37,6 @@ namespace UnityEngine.EventSystems
         public static EventSystem current;
         private GameObject selected;
         public GameObject currentSelectedGameObject { get { return selected ? selected : null; } }
-        public GameObject firstSelectedGameObject;
 
         protected void OnEnable() { current = this; }
 
@@ -70,21 +56,16 @@ namespace UnityEngine.UI
     public class Graphic : UIBehaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
     }
 
     public class Text : Graphic
     {
         public string text;
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
         public Sprite sprite;
-        public float fillAmount = 1f;
-        public Type type;
     }
 
     public struct Navigation
@@ -95,12 +76,10 @@ namespace UnityEngine.UI
         public static Navigation defaultNavigation { get { return new Navigation { mode = Mode.Automatic }; } }
     }
 
-    public class Selectable : UIBehaviour, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
+    public class Selectable : UIBehaviour, IPointerEnterHandler, ISelectHandler, IDeselectHandler
     {
         public Navigation navigation = Navigation.defaultNavigation;
         public bool interactable = true;
-        public Graphic targetGraphic;
-        public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
 
         /// Every enabled Selectable on an active object, in creation order.
         public static List<Selectable> allSelectables
@@ -108,10 +87,8 @@ namespace UnityEngine.UI
             get { return Engine.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Selectable>()).Where(s => s.isActiveAndEnabled).ToList(); }
         }
 
-        public bool IsInteractable() { return interactable; }
         public virtual void Select() { if (EventSystem.current) EventSystem.current.SetSelectedGameObject(gameObject); }
         public virtual void OnPointerEnter(PointerEventData eventData) { }
-        public virtual void OnPointerExit(PointerEventData eventData) { }
         public virtual void OnSelect(BaseEventData eventData) { }
         public virtual void OnDeselect(BaseEventData eventData) { }
 
@@ -148,27 +125,16 @@ namespace UnityEngine.UI
         public virtual void OnPointerClick(PointerEventData eventData) { if (isActiveAndEnabled && interactable) onClick.Invoke(); }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler
-    {
-        public class ToggleEvent : Events.UnityEvent<bool> { }
-        public ToggleEvent onValueChanged = new ToggleEvent();
-        private bool on;
-        public bool isOn { get { return on; } set { if (on != value) { on = value; onValueChanged.Invoke(value); } } }
-        public virtual void OnPointerClick(PointerEventData eventData) { if (isActiveAndEnabled && interactable) isOn = !isOn; }
-    }
-
     public class Slider : Selectable
     {
         public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
-        public class SliderEvent : Events.UnityEvent<float> { }
         public Direction direction;
         public float minValue = 0f, maxValue = 1f;
-        public SliderEvent onValueChanged = new SliderEvent();
         private float v;
         public float value
         {
             get { return v; }
-            set { float c = Mathf.Clamp(value, minValue, maxValue); if (c != v) { v = c; onValueChanged.Invoke(c); } }
+            set { v = Mathf.Clamp(value, minValue, maxValue); }
         }
     }
 
@@ -195,5 +161,4 @@ namespace UnityEngine.UI
             }
         }
     }
-    public class HorizontalLayoutGroup : LayoutGroup { }
 }
