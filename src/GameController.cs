@@ -303,13 +303,19 @@ public class GameController : GameBaseController, NextTurnTypingListener
     // Once a round: a new hand for the current player.
     public override void OnTeaDrinking()
     {
-        if (!WaitingForPick || TeaDrunk[CurrentPlayer])
+        if (WaitingForPick)
+            DrinkTea(CurrentPlayer);
+    }
+
+    protected void DrinkTea(int player)
+    {
+        if (TeaDrunk[player])
             return;
-        TeaDrunk[CurrentPlayer] = true;
-        Players[CurrentPlayer].Cup.GetComponent<Image>().sprite = SceneController.Instance.EmptyCup;
-        Players[CurrentPlayer].SideNotifierUI.Show("Tea");
-        DealHand(CurrentPlayer);
-        Debug.Log(Players[CurrentPlayer].GentelmanId + " drinks tea: a new hand");
+        TeaDrunk[player] = true;
+        Players[player].Cup.GetComponent<Image>().sprite = SceneController.Instance.EmptyCup;
+        Players[player].SideNotifierUI.Show("Tea");
+        DealHand(player);
+        Debug.Log(Players[player].GentelmanId + " drinks tea: a new hand");
     }
 
     private void ScoreRound()

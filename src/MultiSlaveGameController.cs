@@ -7,6 +7,7 @@ public class MultiSlaveGameController : GameController
     private Queue<string[]> Deals = new Queue<string[]>();
     private Queue<string> Dealt = new Queue<string>();
     private bool WaitingForDeal;
+    private bool TeaAsked;
 
     protected override bool IsHuman(int player)
     {
@@ -34,13 +35,18 @@ public class MultiSlaveGameController : GameController
     public override void OnTeaDrinking()
     {
         if (WaitingForPick && IsHuman(CurrentPlayer))
+        {
+            TeaAsked = true;
             OSNetViewController.Instance.Send("OnTea", (object)new string[0]);
+        }
     }
 
+    // The new hand goes to who drank, whatever turn it is now: this side's gentleman when he asked, else the master's.
     public void OnTea(string[] hand)
     {
         Dealt = new Queue<string>(hand);
-        base.OnTeaDrinking();
+        DrinkTea(TeaAsked ? 1 : 0);
+        TeaAsked = false;
     }
 
     protected override Atom Deal(System.Func<Atom, bool> fits)

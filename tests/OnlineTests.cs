@@ -89,9 +89,16 @@ public class OnlineTests
         string[] deal = new[] { "YOU", "SOME_DOG" }.Concat(Enumerable.Repeat("", 10)).Concat(new[] { "MATE", "SIR", "AND", "IS_SILLY" }).ToArray();
         Side("slave", false, ("OnHandshake", None), ("OnSceneRoles", new object[] { 1, 0 }), ("OnDeal", new object[] { deal }));
         Turn(1);
+        Engine.Click("Tea");
+        Assert.Equal("OnTea ", Last());
+        Assert.Equal(new[] { "AND", "IS_SILLY" }, Hand(1));
         Engine.Click("you");
         Assert.Equal("OnPick False 0", Last());
         Turn(0);
+        // The master's answer to the tea comes after the turn has passed: the new hand is still the drinker's.
+        Feed(("OnTea", new object[] { new[] { "SATAN", "IS_DECEASED" } }));
+        Assert.Equal(new[] { "MATE", "SIR" }, Hand(0));
+        Assert.Equal(new[] { "SATAN", "IS_DECEASED" }, Hand(1));
         int sent = Sent.Count;
         Engine.Click("some dog");
         Assert.Equal("", AtomManager.Instance.CurrentSentences[0].String);
@@ -100,11 +107,6 @@ public class OnlineTests
         Assert.Equal(sent, Sent.Count);
 
         Turn(1);
-        Engine.Click("Tea");
-        Assert.Equal("OnTea ", Last());
-        Assert.Equal(new[] { "AND", "IS_SILLY" }, Hand(1));
-        Feed(("OnTea", new object[] { new[] { "SATAN", "IS_DECEASED" } }));
-        Assert.Equal(new[] { "SATAN", "IS_DECEASED" }, Hand(1));
         Engine.Click("Pass");
         Assert.Equal("OnPass 1", Last());
         Turn(0);
