@@ -27,6 +27,8 @@ public class GameController : GameBaseController, NextTurnTypingListener
     private bool[] Continued = new bool[2];
     private bool[] TeaDrunk = new bool[2];
     private int[] Scores = new int[2];
+    // A round has left both gentlemen at 0 HP: from then on the first to take points loses.
+    private bool SuddenDeath;
     private List<Atom> Deck;
 
     void Awake()
@@ -283,7 +285,7 @@ public class GameController : GameBaseController, NextTurnTypingListener
     public override void OnFailFinished()
     {
         if (Players[CurrentPlayer].HP <= 0)
-            OnGameFinished();
+            OnGameFinished(1 - CurrentPlayer);
         else
             NextTurn();
     }
@@ -340,7 +342,16 @@ public class GameController : GameBaseController, NextTurnTypingListener
                 return;
             }
         }
-        if (Players.Any(p => p.HP <= 0))
+        if (!SuddenDeath && Players.All(p => p.HP <= 0))
+        {
+            SuddenDeath = true;
+            if (RazerController.Instance)
+                RazerController.Instance.OnSuddenDeath();
+            NextRound();
+        }
+        else if (SuddenDeath && Scores[0] != Scores[1])
+            OnGameFinished(Scores[1] > Scores[0] ? 1 : 0);
+        else if (!SuddenDeath && Players.Any(p => p.HP <= 0))
             OnGameFinished();
         else
             NextRound();
@@ -364,8 +375,12 @@ public class GameController : GameBaseController, NextTurnTypingListener
 
     public override void OnGameFinished()
     {
+        OnGameFinished(Players[1].HP > Players[0].HP ? 1 : 0);
+    }
+
+    private void OnGameFinished(int winner)
+    {
         EndTurn();
-        int winner = Players[1].HP > Players[0].HP ? 1 : 0;
         GameSettings.Instance.FinalWinner = winner == 0 ? WinLoseController.WinLoseFinalWinner.LEFT : WinLoseController.WinLoseFinalWinner.RIGHT;
         Debug.Log("Winner: " + Players[winner].GentelmanId);
         // The winner is the player's when he is played here (in a local battle, the first player's).

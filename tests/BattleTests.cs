@@ -182,4 +182,31 @@ public class BattleTests
         Assert.True(score > 0);
         Assert.Equal(30 - score, scene.Players[q].HP);
     }
+
+    [Fact]
+    public void ARoundLeavingBothAtZeroHPIsSuddenDeathWhereTheFirstToTakePointsLoses()
+    {
+        SceneController scene = Game("local");
+        foreach (PersonController x in scene.Players) x.HP = 1;
+        int p = Turn(), q = 1 - p;
+        Said(p, "YOU", "IS_SILLY");
+        Put("MATE");
+        Engine.Click("mate!");
+        Turn(q);
+        Said(q, "SATAN", "IS_DECEASED");
+        Put("MATE");
+        Engine.Click("mate!");
+        Turn();
+        Assert.Equal(new[] { 2, 0, 0 }, new[] { Game.Round, scene.Players[0].HP, scene.Players[1].HP });
+        Assert.Contains(Chroma.Instance.Headset.Color, new[] { Color.Orange, Color.Black });
+
+        // The first to take points loses: here the one who passes against a finished insult.
+        Said(q, "YOU", "IS_SILLY");
+        Put("MATE");
+        Engine.Click("mate!");
+        Turn(p);
+        Engine.Click("Pass");
+        Until(() => Engine.ActiveScene == "winlose");
+        Assert.Equal(q == 0 ? WinLoseController.WinLoseFinalWinner.LEFT : WinLoseController.WinLoseFinalWinner.RIGHT, GameSettings.Instance.FinalWinner);
+    }
 }

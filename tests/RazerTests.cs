@@ -52,6 +52,8 @@ public class RazerTests
         Assert.Equal("GGGGGGG", Leds(7, i => Devices.Mouse[7 - i, 6]));
         Assert.Equal("RKKKK", Leds(5, i => Devices.Mouse[8, 1 + i]));
         Assert.Equal("GGGGGRKKKKGGRRR", Leds(15, i => Devices.Mousepad[i]));
+        Engine.Quit();
+        Assert.False(Devices.Initialized);
     }
 
     [Fact]

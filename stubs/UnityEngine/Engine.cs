@@ -77,9 +77,11 @@ namespace UnityEngine
             for (float t = 0; t < seconds - 1e-4f; t += deltaTime) Frame(deltaTime);
         }
 
+        /// Quits as the player does: OnApplicationQuit, then every live object is destroyed.
         public static void Quit()
         {
             foreach (Behaviour b in Behaviours().ToList()) Send(b, "OnApplicationQuit");
+            foreach (GameObject g in Live().Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
         }
 
         internal static void RequestScene(string name) { sceneToLoad = name; }
