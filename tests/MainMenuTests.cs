@@ -79,6 +79,8 @@ public class MainMenuTests
 
         Horizontal("Stats");
         Assert.Equal("Achievements|Leaderboards|Back", Shown);
+        Click("Achievements");
+        Assert.True(Open("Canvas/AchieveThat/Screen"));
         Click("Leaderboards");
         Assert.Equal("Achievements|Leaderboards|Back", Shown);
         Click("Back");

@@ -28,18 +28,18 @@ public class NavigationTests
         Engine.Frame();
     }
 
-    static void Grammar()
+    static void Load(string scene)
     {
         Engine.Reset();
         Resources.RootPath = Path.Combine(AppContext.BaseDirectory, "Resources");
-        Example.Host.Load("testgrammar");
+        Example.Host.Load(scene);
         Engine.Run(0.2f);
     }
 
     [Fact]
     public void KeysWalkTheSelectionAndReturnPressesTheButton()
     {
-        Grammar();
+        Load("testgrammar");
         Key("DownArrow");
         Assert.Equal("CalculatePoints", Selected);
         Key("DownArrow");
@@ -160,48 +160,31 @@ public class NavigationTests
     [Fact]
     public void LeftAndRightTurnTheWheelInfoOpensTheGentlemanInFrontNextPressesTheArrow()
     {
-        SelectionWheeler wheel = null;
-        Screen(() =>
-        {
-            NewSelectionController.Instance = Add<NewSelectionController>("Selection", 0, 0);
-            wheel = Add<SelectionWheeler>("Wheel", 0, 0);
-            wheel.Info = Add<RectTransform>("Info", 0, -600);
-            wheel.Elements = new SelectionElement[3];
-            for (int i = 0; i < 3; i++)
-            {
-                SelectionElement e = wheel.Elements[i] = Add<SelectionElement>("E" + i, 0, 0, wheel.transform);
-                e.Index = i;
-                e.SelectionButton = Add<SelectionButton>("B" + i, 0, 0, e.transform);
-                e.SelectionButton.Parent = e.gameObject;
-            }
-            SelectionFrame frame = Add<SelectionFrame>("Frame", 0, 0);
-            frame.LeftButton = Add<Button>("Left", -100, -100, frame.transform);
-            frame.RightButton = Add<Button>("Right", 100, -100, frame.transform);
-        });
+        Load("newselection");
+        SelectionWheeler wheel = SelectionWheeler.Instance;
+        Func<string> front = () => { Assert.Same(wheel.GetSelected().SelectionButton.gameObject, EventSystem.current.currentSelectedGameObject); return wheel.GetSelected().name; };
         Key("DownArrow");
-        Assert.Equal("B0", Selected);
+        Assert.Equal("John", front());
         Assert.True(SelectionFrame.Instance.IsSelectedByInputController);
         Key("RightArrow");
-        Assert.Equal("B1", Selected);
-        Key("RightArrow");
-        Key("RightArrow");
+        Assert.Equal("Margaret", front());
         Key("LeftArrow");
-        Assert.Equal("B2", Selected);
-        Assert.Equal(wheel.Elements[2], wheel.GetSelected());
+        Key("LeftArrow");
+        Assert.Equal("PostalDude", front());
 
         Pad("0 Info");
         Assert.Equal(NewSelectionController.SelectionState.INFO_GENTELMAN, NewSelectionController.Instance.State);
         Key("RightArrow");
-        Assert.Equal("B2", Selected);
+        Assert.Equal("PostalDude", front());
         Pad("1 Info");
         Pad("1 Next");
         Assert.Equal(NewSelectionController.SelectionState.INFO_GENTELMAN, NewSelectionController.Instance.State);
         Pad("0 Info");
         Engine.Run(0.5f);
         Pad("0 Next");
-        Assert.Equal("B0", Selected);
+        Assert.Equal("John", front());
         Pad("0 Previous");
-        Assert.Equal("B2", Selected);
+        Assert.Equal("PostalDude", front());
     }
 
     [Fact]

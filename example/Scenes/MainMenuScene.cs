@@ -6,7 +6,8 @@ namespace Example
 {
     // The main menu: the splash, the logo, the column of four buttons (0-3) with the horizontal pair
     // (4 Settings, 5 Stats) in button 2's place, the hands, the sound and Twitch options that slide in,
-    // the credits, the confirm box, the camera (with its fader), the event system and the start controller.
+    // the credits, the achievements screen (its title), the confirm box, the camera (with its fader),
+    // the event system and the start controller.
     [Scene("mainmenu")]
     public static class MainMenuScene
     {
@@ -49,6 +50,9 @@ namespace Example
             panel.CreditsPanel = Add<CreditsScreen>(ui, "Credits", 0, 100);
             Label(panel.CreditsPanel.transform, "Text", "Oh...Sir!! The Insult Simulator");
             panel.CreditsPanel.gameObject.SetActive(false);
+            AchieveThat achievements = Add<AchieveThat>(ui, "AchieveThat", 0, 0);
+            achievements.Achievements.Screen = Label(achievements.transform, "Screen", "Achievements").gameObject;
+            achievements.Achievements.Screen.SetActive(false);
 
             ConfirmBox box = canvas.ConfirmBox = Add<ConfirmBox>(ui, "ConfirmBox", 0, 0);
             box.Message = Label(box.transform, "Message", "");
