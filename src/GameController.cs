@@ -354,7 +354,14 @@ public class GameController : GameBaseController, NextTurnTypingListener
         else if (!SuddenDeath && Players.Any(p => p.HP <= 0))
             OnGameFinished();
         else
-            NextRound();
+            StartCoroutine(NextRoundAfterMove());
+    }
+
+    // The next round begins once the move that ended this one (a pass's click) has been handled.
+    IEnumerator NextRoundAfterMove()
+    {
+        yield return null;
+        NextRound();
     }
 
     public override void OnGameSentencePointsInflicted(int playerIndex)

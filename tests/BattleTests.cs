@@ -145,9 +145,11 @@ public class BattleTests
         Engine.Click("some dog");
         Assert.Equal(1 - p, Turn());
         Engine.Click("Pass");
-        Turn();
+        int first = Turn();
         Assert.Equal(2, Game.Round);
         Assert.Same(scene.FullCup, player.Cup.GetComponent<Image>().sprite);
+        Engine.Click("Pass");
+        Assert.Equal(1 - first, Turn());
         Turn(p);
         Engine.Click("Tea");
         Assert.NotEqual(dealt, player.Hand.Select(h => h.Atom));
