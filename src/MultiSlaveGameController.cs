@@ -41,6 +41,13 @@ public class MultiSlaveGameController : GameController
         }
     }
 
+    // While the new hand this side's tea asked for is on its way, the hand takes no pick; the board does.
+    public override void OnHandButton(int index)
+    {
+        if (!TeaAsked)
+            base.OnHandButton(index);
+    }
+
     // The new hand goes to who drank, whatever turn it is now: this side's gentleman when he asked, else the master's.
     public void OnTea(string[] hand)
     {

@@ -86,12 +86,16 @@ public class OnlineTests
     public void MovesMadeHereAreSentAndTheOtherSidesAreAppliedByTheSameRules()
     {
         // The master's roles let the other side (the right gentleman) begin; its deal: "you" and "some dog" on the board.
-        string[] deal = new[] { "YOU", "SOME_DOG" }.Concat(Enumerable.Repeat("", 10)).Concat(new[] { "MATE", "SIR", "AND", "IS_SILLY" }).ToArray();
+        string[] deal = new[] { "YOU", "SOME_DOG" }.Concat(Enumerable.Repeat("", 10)).Concat(new[] { "MATE", "SIR", "THE_QUEEN", "IS_SILLY" }).ToArray();
         Side("slave", false, ("OnHandshake", None), ("OnSceneRoles", new object[] { 1, 0 }), ("OnDeal", new object[] { deal }));
         Turn(1);
         Engine.Click("Tea");
         Assert.Equal("OnTea ", Last());
-        Assert.Equal(new[] { "AND", "IS_SILLY" }, Hand(1));
+        Assert.Equal(new[] { "THE_QUEEN", "IS_SILLY" }, Hand(1));
+        int asked = Sent.Count;
+        Engine.Click("the Queen");
+        Assert.Equal(asked, Sent.Count);
+        Assert.Equal("", AtomManager.Instance.CurrentSentences[1].String);
         Engine.Click("you");
         Assert.Equal("OnPick False 0", Last());
         Turn(0);
