@@ -20,6 +20,7 @@ public abstract class AtomManager
     // Loads every atom not restricted to a scene and starts both players' sentences anew.
     public void PrepareGame()
     {
+        Atoms.Clear();
         AddAtoms(string.Empty);
         CurrentSentences = new[] { new GameSentence(), new GameSentence() };
     }

@@ -367,7 +367,7 @@ public class OSInputController : MonoBehaviour
 		{
 			MainMenuButton mainMenuBut = sel.GetComponent<MainMenuButton> ();
 			SelectionBottomButton selBut = sel.GetComponent<SelectionBottomButton> ();
-			if (!mainMenuBut || mainMenuBut.CanOnClick || !selBut || selBut.CanOnClick)
+			if ((!mainMenuBut || mainMenuBut.CanOnClick) && (!selBut || selBut.CanOnClick))
 			{
 				if (mainMenuBut)
 				{					

@@ -73,10 +73,10 @@ public class RazerController : MonoBehaviour
 					if (ChromaInstance.Mouse != null)
 					{
 						ChromaInstance.Mouse.SetGrid(MouseGrid);
-
-						MousePadGrid = Corale.Colore.Razer.Mousepad.Effects.Custom.Create();
-						MousePadGrid.Set(Corale.Colore.Core.Color.Purple);
 					}
+
+					MousePadGrid = Corale.Colore.Razer.Mousepad.Effects.Custom.Create();
+					MousePadGrid.Set(Corale.Colore.Core.Color.Purple);
 					if (ChromaInstance.Mousepad != null)
 						ChromaInstance.Mousepad.SetCustom(MousePadGrid);
 

@@ -375,11 +375,13 @@ public class TestGrammarController : GameBaseController
                     else
                     {
                         Debug.LogError("Can't get data: " + a.name + " and " + b.name);
+                        isSame = false;
                     }
                 }
                 else
                 {
                     Debug.LogError("Can't load data: " + a.name + " and " + b.name);
+                    isSame = false;
                 }
                 a.UnloadAudioData();
                 b.UnloadAudioData();

@@ -100,6 +100,8 @@ public class GrammarTests
         Say("A_DEAD_PARROT", "IS_SILLY");
         Valid(true, "COCKWOMBLE", "MATE");
         Valid(false, "TOVARISHCH");
+        AtomManager.Instance.PrepareGame();
+        Assert.False(AtomManager.Instance.Atoms.ContainsKey("A_DEAD_PARROT"));
     }
 
     [Fact]

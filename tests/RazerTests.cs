@@ -79,6 +79,25 @@ public class RazerTests
     }
 
     [Fact]
+    public void AMousepadWithoutAMouseStillLightsTheMenuAndBattle()
+    {
+        Chroma chroma = (Chroma)Devices;
+        Mouse mouse = chroma.Mouse;
+        chroma.Mouse = null;
+        try
+        {
+            RazerController rc = Light();
+            Assert.Equal("PPPPPPPPPPPP", Leds(12, i => Devices.Keyboard[0, 3 + i]));
+            Assert.Equal(Color.Purple, Devices.Mousepad[7]);
+            rc.BattleStart(UnityEngine.Color.blue);
+            rc.OnHPChange(true, 0.5f);
+            Assert.Equal("GGGRRRGGGGGG", Leds(12, i => Devices.Keyboard[0, 3 + i]));
+            Assert.Equal("GGRRR", Leds(5, i => Devices.Mousepad[10 + i]));
+        }
+        finally { chroma.Mouse = mouse; }
+    }
+
+    [Fact]
     public void FinishPulsesGreenOnAWinAndRedOnALoss()
     {
         foreach (bool win in new[] { true, false })

@@ -91,7 +91,7 @@ namespace Google2u
             returnValue += "{Text : " + _Text.ToString() + "} ";
             returnValue += "{TextPlural : " + _TextPlural.ToString() + "} ";
             returnValue += "{Type : " + _Type.ToString() + "} ";
-            returnValue += "{Vulnerability : " + _Vulnerability.ToString() + "} ";
+            returnValue += "{Vulnerability : " + string.Join("|", _Vulnerability.ToArray()) + "} ";
             returnValue += "{Points : " + _Points.ToString() + "} ";
             returnValue += "{FemaleAlternative : " + _FemaleAlternative.ToString() + "} ";
             returnValue += "{Scene : " + _Scene.ToString() + "} ";

@@ -276,7 +276,7 @@ namespace Google2u
 
 
                 case 9:
-                    returnValue = _Vulnerability.ToString();
+                    returnValue = string.Join("|", _Vulnerability.ToArray());
                     break;
 
 
@@ -372,7 +372,7 @@ namespace Google2u
 
 
                 case "Vulnerability":
-                    returnValue = _Vulnerability.ToString();
+                    returnValue = string.Join("|", _Vulnerability.ToArray());
                     break;
 
 
@@ -429,7 +429,7 @@ namespace Google2u
             returnValue += "{PortaitOffsetX : " + _PortaitOffsetX.ToString() + "} ";
             returnValue += "{PortaitOffsetY : " + _PortaitOffsetY.ToString() + "} ";
             returnValue += "{Male : " + _Male.ToString() + "} ";
-            returnValue += "{Vulnerability : " + _Vulnerability.ToString() + "} ";
+            returnValue += "{Vulnerability : " + string.Join("|", _Vulnerability.ToArray()) + "} ";
             returnValue += "{VulnerabilityDesc : " + _VulnerabilityDesc.ToString() + "} ";
             returnValue += "{VulnerabilityDescShort : " + _VulnerabilityDescShort.ToString() + "} ";
             returnValue += "{Bio : " + _Bio.ToString() + "} ";

@@ -34,7 +34,7 @@ namespace Corale.Colore.Core
         public static IChroma Instance { get; } = new Chroma();
         public bool Initialized { get; private set; }
         public Keyboard Keyboard { get; } = new Keyboard();
-        public Mouse Mouse { get; } = new Mouse();
+        public Mouse Mouse { get; set; } = new Mouse();
         public Mousepad Mousepad { get; } = new Mousepad();
         public Headset Headset { get; } = new Headset();
         public Keypad Keypad { get; } = new Keypad();
