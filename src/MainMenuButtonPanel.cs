@@ -672,7 +672,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 			{
 				MainMenuButton button = Buttons[i];
 
-				if (button.gameObject.GetActive())
+				if (button.gameObject.activeInHierarchy)
 				{
 					if (firstActiveButton == null)
 					{
@@ -710,7 +710,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 				lastActiveButton.navigation = newNav;
 			}
 
-			if (HorizontalButtonsPanel.gameObject.GetActive())
+			if (HorizontalButtonsPanel.gameObject.activeInHierarchy)
 			{
 				Navigation newNav = Buttons[1].navigation;
 				newNav.mode = Navigation.Mode.Explicit;
@@ -1068,7 +1068,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 		}
 		if (State != MenuState.CREDITS)
 		{
-			if (CreditsPanel.gameObject.GetActive())
+			if (CreditsPanel.gameObject.activeInHierarchy)
 			{
 				CreditsPanel.FadeOut();
 			}

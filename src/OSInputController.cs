@@ -123,12 +123,12 @@ public class OSInputController : MonoBehaviour
 
 	private static bool CanObjectBeSelected(GameObject obj)
 	{
-		if (obj && obj.GetActive())
+		if (obj && obj.activeInHierarchy)
 		{
 			Selectable selObj = obj.GetComponent<Selectable>();
 			if (!selObj || selObj.navigation.mode != Navigation.Mode.None)
 			{
-				if (ConfirmBox.Get() && ConfirmBox.Get().gameObject.GetActive() && ConfirmBox.Get().AcceptButton && 
+				if (ConfirmBox.Get() && ConfirmBox.Get().gameObject.activeInHierarchy && ConfirmBox.Get().AcceptButton && 
 					ConfirmBox.Get().DeclineButton && ConfirmBox.Get().AcceptButton.gameObject != obj && 
 					ConfirmBox.Get ().DeclineButton.gameObject != obj) {
 					Debug.LogError("1");
@@ -206,7 +206,7 @@ public class OSInputController : MonoBehaviour
 	private void LateUpdate()
 	{
 		if (NewStartController.Instance && NewStartController.Instance.SplashScreenBackground &&
-			NewStartController.Instance.SplashScreenBackground.GetActive()) {return;}
+			NewStartController.Instance.SplashScreenBackground.activeInHierarchy) {return;}
 
 		bool shouldResetInput = false;
 
@@ -363,7 +363,7 @@ public class OSInputController : MonoBehaviour
 		{
 			// Submit and navigation are ignored while voice-over audio plays.
 		}
-		else if (submit && sel && sel.gameObject.GetActive () && sel.interactable)
+		else if (submit && sel && sel.gameObject.activeInHierarchy && sel.interactable)
 		{
 			MainMenuButton mainMenuBut = sel.GetComponent<MainMenuButton> ();
 			SelectionBottomButton selBut = sel.GetComponent<SelectionBottomButton> ();

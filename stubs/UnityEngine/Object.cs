@@ -81,7 +81,6 @@ namespace UnityEngine
         public bool activeSelf { get { return activeSelfField; } }
         public bool activeInHierarchy { get { return !destroyed && activeSelfField && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public bool active { get { return activeInHierarchy; } }
-        public bool GetActive() { return activeInHierarchy; }
 
         public void SetActive(bool value)
         {
