@@ -507,14 +507,14 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 			{
 				if (AchieveThat.Get())
 				{
-					LeanTween.delayedCall(Hands.HitDuration, new System.Action(AchieveThat.Get().Achievements.Display));
+					LeanTween.delayedCall(Hands.HitDuration, AchieveThat.Get().Achievements.Display);
 				}
 
 				IgnoreOnHit = true;
 			}
 			else if (shouldShowLeaderboards)
 			{
-				LeanTween.delayedCall(Hands.HitDuration, new System.Action(ShowLeaderboards));
+				LeanTween.delayedCall(Hands.HitDuration, ShowLeaderboards);
 
 				IgnoreOnHit = true;
 			}
@@ -910,7 +910,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 		
 		HorizontalButtonsPanel.GetUp(0.2f);
 		
-		LeanTween.delayedCall(0.75f, new System.Action(OnRiseUpFinished));
+		LeanTween.delayedCall(0.75f, OnRiseUpFinished);
 		
 	}
 	
@@ -1074,7 +1074,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 			}
 		}
 		
-		LeanTween.delayedCall(0.75f, new System.Action(OnFallDownFinished));
+		LeanTween.delayedCall(0.75f, OnFallDownFinished);
 	}
 	
 	public override void OnHitFinished()

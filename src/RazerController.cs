@@ -20,7 +20,7 @@ public class RazerController : MonoBehaviour
 			{
 				var objects = (RazerController[])FindObjectsOfType(typeof(RazerController));
 				if (objects.Length > 0) 
-					_Instance = (RazerController)objects[0];
+					_Instance = objects[0];
 			}
 			if (_Instance)
 			{

@@ -84,18 +84,18 @@ public class SceneController : MonoBehaviour
                 LoadScene();
                 if (GameSettings.Instance.IsTutorial())
                 {
-                    controller = Instantiate(TutorialGameControllerPrefab, Vector3.zero, Quaternion.identity) as GameBaseController;
+                    controller = Instantiate(TutorialGameControllerPrefab, Vector3.zero, Quaternion.identity);
                 }
                 else
                 {
-                    controller = Instantiate(SinglePlayerGameControllerPrefab, Vector3.zero, Quaternion.identity) as GameBaseController;
+                    controller = Instantiate(SinglePlayerGameControllerPrefab, Vector3.zero, Quaternion.identity);
                 }
                 break;
 
             case GameSettings.EGameType.LOCAL_MULTIPLAYER: 
                 LoadScene();
 
-                controller = Instantiate(MultiLocalGameControllerPrefab, Vector3.zero, Quaternion.identity) as GameBaseController;
+                controller = Instantiate(MultiLocalGameControllerPrefab, Vector3.zero, Quaternion.identity);
                 break;
 
             case GameSettings.EGameType.MULTIPLAYER:
@@ -110,12 +110,12 @@ public class SceneController : MonoBehaviour
                     return;
                 }
 
-                controller = Instantiate(MutliSlaveGameControllerPrefab, Vector3.zero, Quaternion.identity) as GameBaseController;
+                controller = Instantiate(MutliSlaveGameControllerPrefab, Vector3.zero, Quaternion.identity);
                 NetSendHandshake();
                 break;
 
             default:
-                controller = Instantiate(SinglePlayerGameControllerPrefab, Vector3.zero, Quaternion.identity) as GameBaseController;
+                controller = Instantiate(SinglePlayerGameControllerPrefab, Vector3.zero, Quaternion.identity);
                 break;
         }
 
@@ -359,7 +359,7 @@ public class SceneController : MonoBehaviour
         }
         else if (WaitingForHandshake)
         {
-            MultiMasterGameController masterController = Instantiate(MultiMasterGameControllerPrefab, Vector3.zero, Quaternion.identity) as MultiMasterGameController;
+            MultiMasterGameController masterController = Instantiate(MultiMasterGameControllerPrefab, Vector3.zero, Quaternion.identity);
             masterController.Players = Players;
             masterController.CameraController = MainCamera.GetComponent<CameraController>();
             WaitingForHandshake = false;

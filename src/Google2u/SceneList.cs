@@ -59,7 +59,7 @@ namespace Google2u
 			try
 			{
 				// lookup of our internal types
-				returnValue = (IGoogle2uRow)Rows[(Int32)Enum.Parse(typeof(rowIds), in_RowString)];
+				returnValue = Rows[(Int32)Enum.Parse(typeof(rowIds), in_RowString)];
 			}
 			catch (System.ArgumentException)
 			{
@@ -75,7 +75,7 @@ namespace Google2u
 			try
 			{
 				// lookup of our internal types
-				returnValue = (IGoogle2uRow)Rows[(Int32)in_RowID];
+				returnValue = Rows[(Int32)in_RowID];
 			}
 			catch (System.Collections.Generic.KeyNotFoundException e)
 			{
@@ -91,7 +91,7 @@ namespace Google2u
 			try
 			{
 				// lookup of our internal types
-				returnValue = (SceneListRow)Rows[(Int32)in_RowID];
+				returnValue = Rows[(Int32)in_RowID];
 			}
 			catch (System.Collections.Generic.KeyNotFoundException e)
 			{
@@ -107,7 +107,7 @@ namespace Google2u
 			try
 			{
 				// lookup of our internal types
-				returnValue = (SceneListRow)Rows[(Int32)Enum.Parse(typeof(rowIds), in_RowString)];
+				returnValue = Rows[(Int32)Enum.Parse(typeof(rowIds), in_RowString)];
 			}
 			catch (System.ArgumentException)
 			{
