@@ -319,7 +319,7 @@ public class MainMenuButtonPanel : VerticalButtonPanel
 	
 	public void UpdatePlayerDescScoreText()
 	{
-		int scoreSum = GameState.Instance.UpdateCurrentMultiHighScore();
+		GameState.Instance.UpdateCurrentMultiHighScore();
 	}
 
 	public void ShowLeaderboards()

@@ -157,18 +157,18 @@ public class OSInputController : MonoBehaviour
 				CanvasController.Instance.ConfirmBox.gameObject.activeSelf)
 			{
 				Transform parent = obj.transform.parent;
-				bool innerIntagretBox = false;
+				bool innerConfirmBox = false;
 				while (parent != null)
 				{
 					if (parent.gameObject == CanvasController.Instance.ConfirmBox.gameObject)
 					{
-						innerIntagretBox = true;
+						innerConfirmBox = true;
 						break;
 					}
 					parent = parent.parent;
 				}
 
-				if (!innerIntagretBox)
+				if (!innerConfirmBox)
 				{
 					Debug.LogError("4");
 					return false;
@@ -768,12 +768,10 @@ public class OSInputController : MonoBehaviour
 	{
 		if (sel)
 		{
-			bool handled = false;
 			MainMenuButton menuBut = sel.GetComponent<MainMenuButton> ();
 			if (menuBut && VerticalButtonPanel.Instance)
 			{
 				VerticalButtonPanel.Instance.OnDeselect (menuBut.Index);
-				handled = true;
 			}
 		}
 	}
