@@ -189,7 +189,7 @@ public class RazerController : MonoBehaviour
 			RightHP = 1;
 			UpdateHP();
 
-			OnClockUpdate(15);
+			OnClockUpdate(GameSettings.Instance.TimerThreshold);
 		}
 		catch (Exception ex)
 		{
